@@ -336,17 +336,17 @@ namespace TTmenu_OS_Skin_Editor {
 
 				GraImg.DrawImage(iconStream, new Rectangle(19, 19, 32, 32));
 
-				titleFont = new Font("Times New Roman", classLanguage._FILE_NAME_UPPER_FontSize);
+				titleFont = new Font("Times New Roman", (float) classLanguage._FILE_NAME_UPPER_FontSize);
 				rgb = classInfo.colorConvert(classInfo.MSG_RECT_TEXT_RGB);
 				titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 				// selected_rom must index romname, rominfo and romunit. An index out of range
 				// throws here, outside any try.
 				GraImg.DrawString(classLanguage._FILE_NAME + " : " + classInfo.romname[selected_rom], titleFont, titleText, classLanguage._FILE_NAME_UPPER_POS[0], classLanguage._FILE_NAME_UPPER_POS[1]);
-				titleFont = new Font("Times New Roman", classLanguage._FILE_SIZE_UPPER_FontSize);
+				titleFont = new Font("Times New Roman", (float) classLanguage._FILE_SIZE_UPPER_FontSize);
 				GraImg.DrawString(classLanguage._FILE_SIZE + " : " + classInfo.rominfo[selected_rom, 5] + " " + classInfo.romunit[selected_rom], titleFont, titleText, classLanguage._FILE_SIZE_UPPER_POS[0], classLanguage._FILE_SIZE_UPPER_POS[1]);
-				titleFont = new Font("Times New Roman", classLanguage._FILE_SIZE_UPPER_FontSize);
+				titleFont = new Font("Times New Roman", (float) classLanguage._FILE_SIZE_UPPER_FontSize);
 				GraImg.DrawString(classLanguage._SAVE_TIME + " : ", titleFont, titleText, classLanguage._SAVE_TIME_POS[0], classLanguage._SAVE_TIME_POS[1]);
-				titleFont = new Font("Times New Roman", classLanguage._FILE_SIZE_UPPER_FontSize);
+				titleFont = new Font("Times New Roman", (float) classLanguage._FILE_SIZE_UPPER_FontSize);
 				GraImg.DrawString(classLanguage._MANU_CODE + " : ", titleFont, titleText, classLanguage._MANU_CODE_POS[0], classLanguage._MANU_CODE_POS[1]);
 
 				titleFont = new Font("Times New Roman", 8);
@@ -370,7 +370,7 @@ namespace TTmenu_OS_Skin_Editor {
 					case 0:
 						try {
 							alphaBeganGraImg.DrawImage(tableBtnOn, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
-							titleFont = new Font("Times New Roman", classLanguage._SYS_OPTION_FontSize);
+							titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
 							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 							sizef = alphaBeganGraImg.MeasureString(classLanguage._SYS_OPTION, titleFont, 1000, stdfmt);
@@ -392,13 +392,13 @@ namespace TTmenu_OS_Skin_Editor {
 								// that is the tab font, or the font from the last frame if the tab
 								// block failed.
 								alphaBeganGraImg.DrawString(classInfo.romname[i], titleFont, titleText, 43, 42 + 34 * i);
-								titleFont = new Font("Times New Roman", classLanguage._FILE_SIZE_FontSize);
+								titleFont = new Font("Times New Roman", (float) classLanguage._FILE_SIZE_FontSize);
 								alphaBeganGraImg.DrawString(classInfo.rominfo[i, 5] + " " + classInfo.romunit[i], titleFont, titleText, 195, 42 + 34 * i);
 							} else {
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 								alphaBeganGraImg.DrawString(classInfo.romname[i], titleFont, titleText, 43, 42 + 34 * i);
-								titleFont = new Font("Times New Roman", classLanguage._FILE_SIZE_FontSize);
+								titleFont = new Font("Times New Roman", (float) classLanguage._FILE_SIZE_FontSize);
 								alphaBeganGraImg.DrawString(classInfo.rominfo[i, 5] + " " + classInfo.romunit[i], titleFont, titleText, 195, 42 + 34 * i);
 							}
 
@@ -407,48 +407,50 @@ namespace TTmenu_OS_Skin_Editor {
 							int row = 0;
 							// Status icons are placed in 20 px slots from x 44, filled in order by
 							// flag: x 44, 64, 84, 104. Every slot takes its size from
-							// icosoftreset. Its y depends on tableBtnOn, so both must be loaded
-							// when any flag is set.
-							if (classInfo.rominfo[i, 1] == 1 && icosoftreset != null) {
-								alphaBeganGraImg.DrawImage(icosoftreset, new Rectangle(44, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
-								row++;
-							}
-							if (classInfo.rominfo[i, 3] == 1 && icohavecheat != null) {
-								// The cheat icon is drawn in the same slot over the has-cheat
-								// icon, so only one slot is used for the pair.
-								alphaBeganGraImg.DrawImage(icohavecheat, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
-								if (classInfo.rominfo[i, 2] == 1 && icocheat != null) {
-									alphaBeganGraImg.DrawImage(icocheat, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+							// icosoftreset and its y from tableBtnOn; without both, no icon shows.
+							try {
+								if (classInfo.rominfo[i, 1] == 1 && icosoftreset != null) {
+									alphaBeganGraImg.DrawImage(icosoftreset, new Rectangle(44, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+									row++;
 								}
-								row++;
-							}
-							if (classInfo.rominfo[i, 4] == 1 && icodownplay != null) {
-								alphaBeganGraImg.DrawImage(icodownplay, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
-								row++;
-							}
-							if (classInfo.rominfo[i, 0] == 1 && icodmaread != null) {
-								alphaBeganGraImg.DrawImage(icodmaread, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
-								row++;
-							}
-							if (selected_rom == i && nextbtn != null) {
-								alphaBeganGraImg.DrawImage(nextbtn, new Rectangle(210, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+								if (classInfo.rominfo[i, 3] == 1 && icohavecheat != null) {
+									// The cheat icon is drawn in the same slot over the has-cheat
+									// icon, so only one slot is used for the pair.
+									alphaBeganGraImg.DrawImage(icohavecheat, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+									if (classInfo.rominfo[i, 2] == 1 && icocheat != null) {
+										alphaBeganGraImg.DrawImage(icocheat, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+									}
+									row++;
+								}
+								if (classInfo.rominfo[i, 4] == 1 && icodownplay != null) {
+									alphaBeganGraImg.DrawImage(icodownplay, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+									row++;
+								}
+								if (classInfo.rominfo[i, 0] == 1 && icodmaread != null) {
+									alphaBeganGraImg.DrawImage(icodmaread, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+									row++;
+								}
+								if (selected_rom == i && nextbtn != null) {
+									alphaBeganGraImg.DrawImage(nextbtn, new Rectangle(210, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+								}
+							} catch {
 							}
 						}
 
-						titleFont = new Font("Times New Roman", classLanguage._FILE_ICON_FontSize);
+						titleFont = new Font("Times New Roman", (float) classLanguage._FILE_ICON_FontSize);
 						rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 						titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 						sizef = alphaBeganGraImg.MeasureString(classLanguage._FILE_ICON, titleFont, 1000, stdfmt);
 						alphaBeganGraImg.DrawString(classLanguage._FILE_ICON, titleFont, titleText, 2, classLanguage._FILE_ICON_POS[1]);
-						titleFont = new Font("Times New Roman", classLanguage._FILE_ICON_FontSize);
+						titleFont = new Font("Times New Roman", (float) classLanguage._FILE_ICON_FontSize);
 						sizef = alphaBeganGraImg.MeasureString(classLanguage._FILE_NAME, titleFont, 1000, stdfmt);
 						// The column headers are centred on x 128 and x 210. The count text is
 						// right-aligned to x 252.
 						alphaBeganGraImg.DrawString(classLanguage._FILE_NAME, titleFont, titleText, 128 - (int) sizef.Width / 2, classLanguage._FILE_NAME_POS[1]);
-						titleFont = new Font("Times New Roman", classLanguage._FILE_SIZE_FontSize);
+						titleFont = new Font("Times New Roman", (float) classLanguage._FILE_SIZE_FontSize);
 						sizef = alphaBeganGraImg.MeasureString(classLanguage._FILE_SIZE, titleFont, 1000, stdfmt);
 						alphaBeganGraImg.DrawString(classLanguage._FILE_SIZE, titleFont, titleText, 210 - (int) sizef.Width / 2, classLanguage._FILE_SIZE_POS[1]);
-						titleFont = new Font("Times New Roman", classLanguage._FILE_CNT_FontSize);
+						titleFont = new Font("Times New Roman", (float) classLanguage._FILE_CNT_FontSize);
 						// The counter shows a 1-based position, e.g. selected_rom 2 of romsize 9
 						// gives "[3/9]".
 						sizef = alphaBeganGraImg.MeasureString(classLanguage._FILE_CNT + "[" + Convert.ToString(selected_rom + 1) + "/" + classInfo.romsize.ToString() + "]", titleFont, 1000, stdfmt);
@@ -489,15 +491,15 @@ namespace TTmenu_OS_Skin_Editor {
 						selected_comboBox = 0;
 						try {
 							alphaBeganGraImg.DrawImage(tableBtnOff, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
+							titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
+							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
+							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
+							sizef = alphaBeganGraImg.MeasureString(classLanguage._SYS_OPTION, titleFont, 1000, stdfmt);
+							alphaBeganGraImg.DrawString(classLanguage._SYS_OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._SYS_OPTION_POS[1]);
 						} catch {
 						}
-						titleFont = new Font("Times New Roman", classLanguage._SYS_OPTION_FontSize);
-						rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
-						titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-						sizef = alphaBeganGraImg.MeasureString(classLanguage._SYS_OPTION, titleFont, 1000, stdfmt);
-						alphaBeganGraImg.DrawString(classLanguage._SYS_OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._SYS_OPTION_POS[1]);
 
-						titleFont = new Font("Times New Roman", classLanguage._SOFTRSTDEF_FontSize);
+						titleFont = new Font("Times New Roman", (float) classLanguage._SOFTRSTDEF_FontSize);
 						rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 						titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 						sizef = alphaBeganGraImg.MeasureString(classLanguage._SOFTRSTDEF, titleFont, 1000, stdfmt);
@@ -516,10 +518,10 @@ namespace TTmenu_OS_Skin_Editor {
 						rgb = classInfo.colorConvert(classInfo.TEXT_SEL_RGB);
 						titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 						if (setting_ResetDefault == 1) {
-							titleFont = new Font("Times New Roman", classLanguage._OFF_FontSize);
+							titleFont = new Font("Times New Roman", (float) classLanguage._OFF_FontSize);
 							alphaBeganGraImg.DrawString(classLanguage._OFF, titleFont, titleText, classLanguage._OFF_SYS_OPT_POS[0], classLanguage._OFF_SYS_OPT_POS[1]);
 						} else {
-							titleFont = new Font("Times New Roman", classLanguage._ON_FontSize);
+							titleFont = new Font("Times New Roman", (float) classLanguage._ON_FontSize);
 							alphaBeganGraImg.DrawString(classLanguage._ON, titleFont, titleText, classLanguage._ON_SYS_OPT_POS[0], classLanguage._ON_SYS_OPT_POS[1]);
 						}
 						for (int i = 0; i < 4; i++) {
@@ -533,64 +535,65 @@ namespace TTmenu_OS_Skin_Editor {
 									}
 									try {
 										alphaBeganGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
+										titleFont = new Font("Times New Roman", (float) classLanguage._PASSME_MODE_FontSize);
+										rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
+										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
+										sizef = alphaBeganGraImg.MeasureString(classLanguage._PASSME_MODE, titleFont, 1000, stdfmt);
+										alphaBeganGraImg.DrawString(classLanguage._PASSME_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._PASSME_MODE_POS[1]);
 									} catch {
 									}
-									titleFont = new Font("Times New Roman", classLanguage._PASSME_MODE_FontSize);
-									rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
-									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-									sizef = alphaBeganGraImg.MeasureString(classLanguage._PASSME_MODE, titleFont, 1000, stdfmt);
-									alphaBeganGraImg.DrawString(classLanguage._PASSME_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._PASSME_MODE_POS[1]);
 									break;
 								case 1:
 									try {
 										alphaBeganGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
+										titleFont = new Font("Times New Roman", (float) classLanguage._GBA_MODE_FontSize);
+										rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
+										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
+										sizef = alphaBeganGraImg.MeasureString(classLanguage._GBA_MODE, titleFont, 1000, stdfmt);
+										alphaBeganGraImg.DrawString(classLanguage._GBA_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._GBA_MODE_POS[1]);
 									} catch {
 									}
-									titleFont = new Font("Times New Roman", classLanguage._GBA_MODE_FontSize);
-									rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
-									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-									sizef = alphaBeganGraImg.MeasureString(classLanguage._GBA_MODE, titleFont, 1000, stdfmt);
-									alphaBeganGraImg.DrawString(classLanguage._GBA_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._GBA_MODE_POS[1]);
 									break;
 								case 2:
 									try {
 										alphaBeganGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
+										titleFont = new Font("Times New Roman", (float) classLanguage._TURN_OFF_FontSize);
+										rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
+										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
+										sizef = alphaBeganGraImg.MeasureString(classLanguage._TURN_OFF, titleFont, 1000, stdfmt);
+										alphaBeganGraImg.DrawString(classLanguage._TURN_OFF, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._TURN_OFF_POS[1]);
 									} catch {
 									}
-									titleFont = new Font("Times New Roman", classLanguage._TURN_OFF_FontSize);
-									rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
-									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-									sizef = alphaBeganGraImg.MeasureString(classLanguage._TURN_OFF, titleFont, 1000, stdfmt);
-									alphaBeganGraImg.DrawString(classLanguage._TURN_OFF, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._TURN_OFF_POS[1]);
 									break;
 								case 3:
 									try {
 										alphaBeganGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
+										titleFont = new Font("Times New Roman", (float) classLanguage._LIGHT_MODE_FontSize);
+										rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
+										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
+										sizef = alphaBeganGraImg.MeasureString(classLanguage._LIGHT_MODE, titleFont, 1000, stdfmt);
+										alphaBeganGraImg.DrawString(classLanguage._LIGHT_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._LIGHT_MODE_POS[1]);
 									} catch {
 									}
-									titleFont = new Font("Times New Roman", classLanguage._LIGHT_MODE_FontSize);
-									rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
-									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-									sizef = alphaBeganGraImg.MeasureString(classLanguage._LIGHT_MODE, titleFont, 1000, stdfmt);
-									alphaBeganGraImg.DrawString(classLanguage._LIGHT_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._LIGHT_MODE_POS[1]);
 									break;
 							}
 						}
-						// Unlike the other parts, this draw has no try. A missing back.bmp throws
-						// out of the method, and the dispose steps below never run.
-						alphaBeganGraImg.DrawImage(backBtn, new Rectangle(Img.Width - backBtn.Width, Img.Height - backBtn.Height, backBtn.Width, backBtn.Height));
+						try {
+							alphaBeganGraImg.DrawImage(backBtn, new Rectangle(Img.Width - backBtn.Width, Img.Height - backBtn.Height, backBtn.Width, backBtn.Height));
+						} catch {
+						}
 						break;
 					case 2:
 						try {
 							alphaBeganGraImg.DrawImage(tableBtnOff, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
 							alphaBeganGraImg.DrawImage(tableBtnOn, new Rectangle(tableBtnOn.Width, 0, tableBtnOn.Width, tableBtnOn.Height));
-							titleFont = new Font("Times New Roman", classLanguage._SYS_OPTION_FontSize);
+							titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
 							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 							sizef = alphaBeganGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
 							alphaBeganGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
 
-							titleFont = new Font("Times New Roman", classLanguage._CHEAT_FontSize);
+							titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
 							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 							sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
@@ -616,7 +619,7 @@ namespace TTmenu_OS_Skin_Editor {
 							titleText = new SolidBrush(Color.Black);
 							switch (i) {
 								case 0:
-									titleFont = new Font("Times New Roman", classLanguage._DMA_READ_FontSize);
+									titleFont = new Font("Times New Roman", (float) classLanguage._DMA_READ_FontSize);
 									rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 									sizef = alphaBeganGraImg.MeasureString(classLanguage._DMA_READ, titleFont, 1000, stdfmt);
@@ -639,7 +642,7 @@ namespace TTmenu_OS_Skin_Editor {
 									}
 									break;
 								case 1:
-									titleFont = new Font("Times New Roman", classLanguage._SOFTRESET_FontSize);
+									titleFont = new Font("Times New Roman", (float) classLanguage._SOFTRESET_FontSize);
 									rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 									sizef = alphaBeganGraImg.MeasureString(classLanguage._SOFTRESET, titleFont, 1000, stdfmt);
@@ -660,7 +663,7 @@ namespace TTmenu_OS_Skin_Editor {
 									}
 									break;
 								case 2:
-									titleFont = new Font("Times New Roman", classLanguage._CHEAT_OPT_FontSize);
+									titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_OPT_FontSize);
 									rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 									sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
@@ -693,22 +696,22 @@ namespace TTmenu_OS_Skin_Editor {
 					case 3:
 						try {
 							alphaBeganGraImg.DrawImage(tableBtnOn, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
+							titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
+							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
+							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
+							sizef = alphaBeganGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
+							alphaBeganGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
 						} catch {
 						}
-						titleFont = new Font("Times New Roman", classLanguage._SYS_OPTION_FontSize);
-						rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
-						titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-						sizef = alphaBeganGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
-						alphaBeganGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
 						try {
 							alphaBeganGraImg.DrawImage(tableBtnOff, new Rectangle(tableBtnOn.Width, 0, tableBtnOn.Width, tableBtnOn.Height));
+							titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
+							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
+							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
+							sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
+							alphaBeganGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
 						} catch {
 						}
-						titleFont = new Font("Times New Roman", classLanguage._CHEAT_FontSize);
-						rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
-						titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-						sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
-						alphaBeganGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
 						// The folder line and scroll bar appear only when the game is flagged as
 						// having cheats. Otherwise only the tabs and buttons are drawn.
 						if (classInfo.rominfo[selected_rom, 3] == 1) { //cheat_available
@@ -718,7 +721,7 @@ namespace TTmenu_OS_Skin_Editor {
 							}
 							titleText = new SolidBrush(Color.Red);
 							alphaBeganGraImg.DrawRectangle(new Pen(titleText), new Rectangle(27, 29, 210, 16));
-							titleFont = new Font("Times New Roman", classLanguage._CHEAT_FontSize);
+							titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
 							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 							alphaBeganGraImg.DrawString(classInfo.romname[selected_rom], titleFont, titleText, 30, 30);
@@ -729,14 +732,15 @@ namespace TTmenu_OS_Skin_Editor {
 							rgb = classInfo.colorConvert(classInfo.SCROLL_BAR_RGB);
 							alpha = classInfo.colorConvert_Alpha(classInfo.SCROLL_BAR_ALPHA);
 							titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
-							// This block uses arrowUp, statusBar and arrowDown without a try, so
-							// all three must be loaded whenever the game has cheats.
-							alphaBeganGraImg.FillRectangle(titleText, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, arrowUp.Width, Img.Height - statusBar.Height - arrowDown.Height));
-							for (int i = 0; i < (Img.Height - statusBar.Height - arrowDown.Height - 30 - arrowUp.Height) / 2; i++) {
-								try {
-									alphaBeganGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
-								} catch {
+							try {
+								alphaBeganGraImg.FillRectangle(titleText, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, arrowUp.Width, Img.Height - statusBar.Height - arrowDown.Height));
+								for (int i = 0; i < (Img.Height - statusBar.Height - arrowDown.Height - 30 - arrowUp.Height) / 2; i++) {
+									try {
+										alphaBeganGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
+									} catch {
+									}
 								}
+							} catch {
 							}
 							try {
 								alphaBeganGraImg.DrawImage(scrollBarOff, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, scrollBarOff.Width, scrollBarOff.Height));
@@ -759,22 +763,22 @@ namespace TTmenu_OS_Skin_Editor {
 					case 4:
 						try {
 							alphaBeganGraImg.DrawImage(tableBtnOn, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
+							titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
+							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
+							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
+							sizef = alphaBeganGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
+							alphaBeganGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
 						} catch {
 						}
-						titleFont = new Font("Times New Roman", classLanguage._SYS_OPTION_FontSize);
-						rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
-						titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-						sizef = alphaBeganGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
-						alphaBeganGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
 						try {
 							alphaBeganGraImg.DrawImage(tableBtnOff, new Rectangle(tableBtnOn.Width, 0, tableBtnOn.Width, tableBtnOn.Height));
+							titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
+							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
+							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
+							sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
+							alphaBeganGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
 						} catch {
 						}
-						titleFont = new Font("Times New Roman", classLanguage._CHEAT_FontSize);
-						rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
-						titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-						sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
-						alphaBeganGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
 
 						if (classInfo.rominfo[selected_rom, 3] == 1) {
 							// Cheat rows are 17 px apart from y 32, and each is labelled "cheat"
@@ -793,7 +797,7 @@ namespace TTmenu_OS_Skin_Editor {
 									titleText = new SolidBrush(Color.Red);
 									alphaBeganGraImg.DrawRectangle(new Pen(titleText), new Rectangle(27, 29 + 17 * i, 210, 16));
 								}
-								titleFont = new Font("Times New Roman", classLanguage._CHEAT_FontSize);
+								titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 								alphaBeganGraImg.DrawString("cheat" + Convert.ToString(i + 1), titleFont, titleText, 30, 28 + 17 * i + 2);
@@ -806,12 +810,15 @@ namespace TTmenu_OS_Skin_Editor {
 							rgb = classInfo.colorConvert(classInfo.SCROLL_BAR_RGB);
 							alpha = classInfo.colorConvert_Alpha(classInfo.SCROLL_BAR_ALPHA);
 							titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
-							alphaBeganGraImg.FillRectangle(titleText, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, arrowUp.Width, Img.Height - statusBar.Height - arrowDown.Height));
-							for (int i = 0; i < (Img.Height - statusBar.Height - arrowDown.Height - 30 - arrowUp.Height) / 2; i++) {
-								try {
-									alphaBeganGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
-								} catch {
+							try {
+								alphaBeganGraImg.FillRectangle(titleText, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, arrowUp.Width, Img.Height - statusBar.Height - arrowDown.Height));
+								for (int i = 0; i < (Img.Height - statusBar.Height - arrowDown.Height - 30 - arrowUp.Height) / 2; i++) {
+									try {
+										alphaBeganGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
+									} catch {
+									}
 								}
+							} catch {
 							}
 							try {
 								// The thumb steps by a third of the track, whatever cheat_max is.
