@@ -68,6 +68,11 @@ namespace TTmenu_OS_Skin_Editor {
 			form.checkEmulate.Checked = false;
 			Assert.False(loop.IsAlive);
 			Assert.Equal(highlight, lower().GetPixel(150, 104));
+
+			form.checkEmulate.Checked = true;
+			loop = form.emulateThread;
+			form.Close();
+			Assert.False(loop.IsAlive);
 		}
 
 		[Fact]
