@@ -288,9 +288,7 @@ namespace TTmenu_OS_Skin_Editor
             _SAVE_TIME_POS[0] = 20;
             _SAVE_TIME_POS[1] = 105;
             _SAVE_TIME_FontSize = 8.8;
-            // This uses the same formula and the same _SYS_OPTION length as the system option
-            // label, so both labels start at the same x value.
-            _OPTION_POS[0] = 32 - Convert.ToInt32(_SYS_OPTION.Length * 13.5 / 2);
+            _OPTION_POS[0] = 32 - Convert.ToInt32(_OPTION.Length * 13.5 / 2);
             _OPTION_POS[1] = 3;
             _OPTION_FontSize = 8.8;
             _CHEAT_POS[0] = 80;
@@ -312,9 +310,7 @@ namespace TTmenu_OS_Skin_Editor
             _ON_ROM_OPT_POS[1] = 43;
             _ON_SYS_OPT_POS[0] = 110;
             _ON_SYS_OPT_POS[1] = 43;
-            // The ON entries here assign _OFF_FontSize, not _ON_FontSize, so _ON_FontSize keeps
-            // its earlier value.
-            _OFF_FontSize = 8.8;
+            _ON_FontSize = 8.8;
             _OFF_ROM_OPT_POS[0] = 87;
             _OFF_ROM_OPT_POS[1] = 43;
             _OFF_SYS_OPT_POS[0] = 110;
@@ -388,9 +384,7 @@ namespace TTmenu_OS_Skin_Editor
             _ON_ROM_OPT_POS[1] = 43;
             _ON_SYS_OPT_POS[0] = 110;
             _ON_SYS_OPT_POS[1] = 43;
-            // As in the other layouts, the ON block sets _OFF_FontSize, and _ON_FontSize is not
-            // changed here.
-            _OFF_FontSize = 8.8;
+            _ON_FontSize = 8.8;
             _OFF_ROM_OPT_POS[0] = 87;
             _OFF_ROM_OPT_POS[1] = 43;
             _OFF_SYS_OPT_POS[0] = 110;
@@ -467,7 +461,7 @@ namespace TTmenu_OS_Skin_Editor
             _ON_ROM_OPT_POS[1] = 43;
             _ON_SYS_OPT_POS[0] = 110;
             _ON_SYS_OPT_POS[1] = 43;
-            _OFF_FontSize = 8.5;
+            _ON_FontSize = 8.5;
             _OFF_ROM_OPT_POS[0] = 87;
             _OFF_ROM_OPT_POS[1] = 43;
             _OFF_SYS_OPT_POS[0] = 110;
@@ -541,7 +535,7 @@ namespace TTmenu_OS_Skin_Editor
             _ON_ROM_OPT_POS[1] = 43;
             _ON_SYS_OPT_POS[0] = 110;
             _ON_SYS_OPT_POS[1] = 43;
-            _OFF_FontSize = 8.8;
+            _ON_FontSize = 8.8;
             _OFF_ROM_OPT_POS[0] = 87;
             _OFF_ROM_OPT_POS[1] = 43;
             _OFF_SYS_OPT_POS[0] = 110;
@@ -615,7 +609,7 @@ namespace TTmenu_OS_Skin_Editor
             _ON_ROM_OPT_POS[1] = 43;
             _ON_SYS_OPT_POS[0] = 110;
             _ON_SYS_OPT_POS[1] = 43;
-            _OFF_FontSize = 8.8;
+            _ON_FontSize = 8.8;
             _OFF_ROM_OPT_POS[0] = 87;
             _OFF_ROM_OPT_POS[1] = 43;
             _OFF_SYS_OPT_POS[0] = 110;
@@ -719,7 +713,7 @@ namespace TTmenu_OS_Skin_Editor
             _ON_ROM_OPT_POS[1] = 43;
             _ON_SYS_OPT_POS[0] = 110;
             _ON_SYS_OPT_POS[1] = 43;
-            _OFF_FontSize = 8.8;
+            _ON_FontSize = 8.8;
             _OFF = "Off";
             _OFF_ROM_OPT_POS[0] = 87;
             _OFF_ROM_OPT_POS[1] = 43;
@@ -825,7 +819,7 @@ namespace TTmenu_OS_Skin_Editor
             _ON_ROM_OPT_POS[1] = 43;
             _ON_SYS_OPT_POS[0] = 110;
             _ON_SYS_OPT_POS[1] = 43;
-            _OFF_FontSize = 8.5;
+            _ON_FontSize = 8.5;
             _OFF = "閉じる";
             _OFF_ROM_OPT_POS[0] = 87;
             _OFF_ROM_OPT_POS[1] = 43;

@@ -108,7 +108,7 @@ namespace TTmenu_OS_Skin_Editor {
 
 		[Fact]
 		public void eachLayoutSetsItsOwnPositions() {
-			int[] option = { -29, 14, 18, 18, 10 };
+			int[] option = { -8, 14, 18, 18, 10 };
 			for (int i = 4; i >= 0; i--) {
 				form.comboLayout.SelectedIndex = i;
 				Assert.Equal(option[i], form.classDraw.classLanguage._OPTION_POS[0]);
