@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Threading;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -114,7 +113,6 @@ namespace TTmenu_OS_Skin_Editor {
 		/// </summary>
 		public void drawingPicture(Graphics graUpper, Graphics graLower) {
 
-			Assembly myAssemble = Assembly.GetExecutingAssembly();
 			Bitmap iconStream = new Bitmap(GetType(), "Icon1.bmp");
 			Graphics UpperStream = graUpper;
 			Graphics LowerStream = graLower;
