@@ -114,8 +114,6 @@ namespace TTmenu_OS_Skin_Editor {
 		public void drawingPicture(Graphics graUpper, Graphics graLower) {
 
 			Bitmap iconStream = new Bitmap(GetType(), "Icon1.bmp");
-			Graphics UpperStream = graUpper;
-			Graphics LowerStream = graLower;
 			Bitmap bitTop = null;
 			Bitmap bitBottom = null;
 
@@ -354,7 +352,7 @@ namespace TTmenu_OS_Skin_Editor {
 					GraImg.DrawString("WWW.SKINVENDOR.EXAMPLE", titleFont, titleText, 0, Img.Height - 13);
 					titleFont = new Font("Times New Roman", 8);
 					GraImg.DrawString(Version, titleFont, titleText, Img.Width - 32, Img.Height - 13);
-					UpperStream.DrawImage(Img, 0, 0);
+					graUpper.DrawImage(Img, 0, 0);
 					Thread.Sleep(sleep);
 					// The lower background is scaled to the upper bitmap's size, not its own.
 					alphaBeganGraImg.DrawImage(bitBottom, new Rectangle(0, 0, bitTop.Width, bitTop.Height));
@@ -947,7 +945,7 @@ namespace TTmenu_OS_Skin_Editor {
 
 					// Copying to the lower screen must come after the upper copy, because both copies
 					// read the same canvas.
-					LowerStream.DrawImage(Img, 0, 0);
+					graLower.DrawImage(Img, 0, 0);
 					Thread.Sleep(sleep);
 				} while (Emulate != 0);
 			} finally {
@@ -1024,8 +1022,8 @@ namespace TTmenu_OS_Skin_Editor {
 				bitTop.Dispose();
 				// The caller's Graphics are disposed here, and they cannot be used again after the
 				// method returns.
-				LowerStream.Dispose();
-				UpperStream.Dispose();
+				graLower.Dispose();
+				graUpper.Dispose();
 			}
 		}
 	}
