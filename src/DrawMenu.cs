@@ -113,7 +113,7 @@ namespace TTmenu_OS_Skin_Editor {
 		/// </summary>
 		public void drawingPicture(Graphics graUpper, Graphics graLower) {
 
-			Bitmap iconStream = new Bitmap(GetType(), "Icon1.bmp");
+			Bitmap icon = new Bitmap(GetType(), "Icon1.bmp");
 			Bitmap bitTop = null;
 			Bitmap bitBottom = null;
 
@@ -331,7 +331,7 @@ namespace TTmenu_OS_Skin_Editor {
 					GraImg.FillRectangle(titleText, new Rectangle(15, 15, 226, 120));
 					GraImg.FillRectangle(titleText, new Rectangle(15, 140, 226, 40));
 
-					GraImg.DrawImage(iconStream, new Rectangle(19, 19, 32, 32));
+					GraImg.DrawImage(icon, new Rectangle(19, 19, 32, 32));
 
 					titleFont = new Font("Times New Roman", (float) classLanguage._FILE_NAME_UPPER_FontSize);
 					rgb = classInfo.colorConvert(classInfo.MSG_RECT_TEXT_RGB);
@@ -399,7 +399,7 @@ namespace TTmenu_OS_Skin_Editor {
 									alphaBeganGraImg.DrawString(classInfo.rominfo[i, 5] + " " + classInfo.romunit[i], titleFont, titleText, 195, 42 + 34 * i);
 								}
 
-								alphaBeganGraImg.DrawImage(iconStream, new Rectangle(2, 41 + 34 * i, 32, 32));
+								alphaBeganGraImg.DrawImage(icon, new Rectangle(2, 41 + 34 * i, 32, 32));
 
 								int row = 0;
 								// Status icons are placed in 20 px slots from x 44, filled in order by
@@ -1017,7 +1017,7 @@ namespace TTmenu_OS_Skin_Editor {
 				if (arrowDown != null)
 					arrowDown.Dispose();
 
-				iconStream.Dispose();
+				icon.Dispose();
 				bitBottom.Dispose();
 				bitTop.Dispose();
 				// The caller's Graphics are disposed here, and they cannot be used again after the
