@@ -306,7 +306,7 @@ namespace TTmenu_OS_Skin_Editor {
 
 			// This is a second Graphics on the same bitmap and is used for the lower screen. Its
 			// smoothing mode is left at the default.
-			Graphics alphaBeganGraImg = Graphics.FromImage(Img);
+			Graphics lowerGraImg = Graphics.FromImage(Img);
 			GraImg.SmoothingMode = SmoothingMode.AntiAlias;
 
 			Font titleFont = new Font("Times New Roman", 8);
@@ -355,23 +355,23 @@ namespace TTmenu_OS_Skin_Editor {
 					graUpper.DrawImage(Img, 0, 0);
 					Thread.Sleep(sleep);
 					// The lower background is scaled to the upper bitmap's size, not its own.
-					alphaBeganGraImg.DrawImage(bitBottom, new Rectangle(0, 0, bitTop.Width, bitTop.Height));
+					lowerGraImg.DrawImage(bitBottom, new Rectangle(0, 0, bitTop.Width, bitTop.Height));
 
 					try {
 						// The underline's bottom edge is aligned with the bottom of the tab image. If
 						// either image is missing, the underline is skipped.
-						alphaBeganGraImg.DrawImage(underLine, new Rectangle(0, tableBtnOn.Height - underLine.Height, underLine.Width, underLine.Height));
+						lowerGraImg.DrawImage(underLine, new Rectangle(0, tableBtnOn.Height - underLine.Height, underLine.Width, underLine.Height));
 					} catch {
 					}
 					switch (menuMode) {
 						case 0:
 							try {
-								alphaBeganGraImg.DrawImage(tableBtnOn, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
+								lowerGraImg.DrawImage(tableBtnOn, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
 								titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-								sizef = alphaBeganGraImg.MeasureString(classLanguage._SYS_OPTION, titleFont, 1000, stdfmt);
-								alphaBeganGraImg.DrawString(classLanguage._SYS_OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._SYS_OPTION_POS[1]);
+								sizef = lowerGraImg.MeasureString(classLanguage._SYS_OPTION, titleFont, 1000, stdfmt);
+								lowerGraImg.DrawString(classLanguage._SYS_OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._SYS_OPTION_POS[1]);
 							} catch {
 							}
 							// Four rows are always drawn, 34 px high from y 40, at y 40, 74, 108 and
@@ -382,24 +382,24 @@ namespace TTmenu_OS_Skin_Editor {
 									rgb = classInfo.colorConvert(classInfo.SEL_RECT_RGB);
 									alpha = classInfo.colorConvert_Alpha(classInfo.TITLE_BAR_ALPHA);
 									titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
-									alphaBeganGraImg.FillRectangle(titleText, new Rectangle(1, 40 + 34 * i, 240, 34));
+									lowerGraImg.FillRectangle(titleText, new Rectangle(1, 40 + 34 * i, 240, 34));
 									rgb = classInfo.colorConvert(classInfo.TEXT_SEL_RGB);
 									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 									// This uses the font left over from the previous draw. In row 0
 									// that is the tab font, or the font from the last frame if the tab
 									// block failed.
-									alphaBeganGraImg.DrawString(classInfo.romname[i], titleFont, titleText, 43, 42 + 34 * i);
+									lowerGraImg.DrawString(classInfo.romname[i], titleFont, titleText, 43, 42 + 34 * i);
 									titleFont = new Font("Times New Roman", (float) classLanguage._FILE_SIZE_FontSize);
-									alphaBeganGraImg.DrawString(classInfo.rominfo[i, 5] + " " + classInfo.romunit[i], titleFont, titleText, 195, 42 + 34 * i);
+									lowerGraImg.DrawString(classInfo.rominfo[i, 5] + " " + classInfo.romunit[i], titleFont, titleText, 195, 42 + 34 * i);
 								} else {
 									rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-									alphaBeganGraImg.DrawString(classInfo.romname[i], titleFont, titleText, 43, 42 + 34 * i);
+									lowerGraImg.DrawString(classInfo.romname[i], titleFont, titleText, 43, 42 + 34 * i);
 									titleFont = new Font("Times New Roman", (float) classLanguage._FILE_SIZE_FontSize);
-									alphaBeganGraImg.DrawString(classInfo.rominfo[i, 5] + " " + classInfo.romunit[i], titleFont, titleText, 195, 42 + 34 * i);
+									lowerGraImg.DrawString(classInfo.rominfo[i, 5] + " " + classInfo.romunit[i], titleFont, titleText, 195, 42 + 34 * i);
 								}
 
-								alphaBeganGraImg.DrawImage(icon, new Rectangle(2, 41 + 34 * i, 32, 32));
+								lowerGraImg.DrawImage(icon, new Rectangle(2, 41 + 34 * i, 32, 32));
 
 								int row = 0;
 								// Status icons are placed in 20 px slots from x 44, filled in order by
@@ -407,28 +407,28 @@ namespace TTmenu_OS_Skin_Editor {
 								// icosoftreset and its y from tableBtnOn; without both, no icon shows.
 								try {
 									if (classInfo.rominfo[i, 1] == 1 && icosoftreset != null) {
-										alphaBeganGraImg.DrawImage(icosoftreset, new Rectangle(44, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+										lowerGraImg.DrawImage(icosoftreset, new Rectangle(44, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
 										row++;
 									}
 									if (classInfo.rominfo[i, 3] == 1 && icohavecheat != null) {
 										// The cheat icon is drawn in the same slot over the has-cheat
 										// icon, so only one slot is used for the pair.
-										alphaBeganGraImg.DrawImage(icohavecheat, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+										lowerGraImg.DrawImage(icohavecheat, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
 										if (classInfo.rominfo[i, 2] == 1 && icocheat != null) {
-											alphaBeganGraImg.DrawImage(icocheat, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+											lowerGraImg.DrawImage(icocheat, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
 										}
 										row++;
 									}
 									if (classInfo.rominfo[i, 4] == 1 && icodownplay != null) {
-										alphaBeganGraImg.DrawImage(icodownplay, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+										lowerGraImg.DrawImage(icodownplay, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
 										row++;
 									}
 									if (classInfo.rominfo[i, 0] == 1 && icodmaread != null) {
-										alphaBeganGraImg.DrawImage(icodmaread, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+										lowerGraImg.DrawImage(icodmaread, new Rectangle(44 + 20 * row, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
 										row++;
 									}
 									if (selected_rom == i && nextbtn != null) {
-										alphaBeganGraImg.DrawImage(nextbtn, new Rectangle(210, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
+										lowerGraImg.DrawImage(nextbtn, new Rectangle(210, tableBtnOn.Height + 37 + 34 * i, icosoftreset.Width, icosoftreset.Height));
 									}
 								} catch {
 								}
@@ -437,24 +437,24 @@ namespace TTmenu_OS_Skin_Editor {
 							titleFont = new Font("Times New Roman", (float) classLanguage._FILE_ICON_FontSize);
 							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-							sizef = alphaBeganGraImg.MeasureString(classLanguage._FILE_ICON, titleFont, 1000, stdfmt);
-							alphaBeganGraImg.DrawString(classLanguage._FILE_ICON, titleFont, titleText, 2, classLanguage._FILE_ICON_POS[1]);
+							sizef = lowerGraImg.MeasureString(classLanguage._FILE_ICON, titleFont, 1000, stdfmt);
+							lowerGraImg.DrawString(classLanguage._FILE_ICON, titleFont, titleText, 2, classLanguage._FILE_ICON_POS[1]);
 							titleFont = new Font("Times New Roman", (float) classLanguage._FILE_ICON_FontSize);
-							sizef = alphaBeganGraImg.MeasureString(classLanguage._FILE_NAME, titleFont, 1000, stdfmt);
+							sizef = lowerGraImg.MeasureString(classLanguage._FILE_NAME, titleFont, 1000, stdfmt);
 							// The column headers are centred on x 128 and x 210. The count text is
 							// right-aligned to x 252.
-							alphaBeganGraImg.DrawString(classLanguage._FILE_NAME, titleFont, titleText, 128 - (int) sizef.Width / 2, classLanguage._FILE_NAME_POS[1]);
+							lowerGraImg.DrawString(classLanguage._FILE_NAME, titleFont, titleText, 128 - (int) sizef.Width / 2, classLanguage._FILE_NAME_POS[1]);
 							titleFont = new Font("Times New Roman", (float) classLanguage._FILE_SIZE_FontSize);
-							sizef = alphaBeganGraImg.MeasureString(classLanguage._FILE_SIZE, titleFont, 1000, stdfmt);
-							alphaBeganGraImg.DrawString(classLanguage._FILE_SIZE, titleFont, titleText, 210 - (int) sizef.Width / 2, classLanguage._FILE_SIZE_POS[1]);
+							sizef = lowerGraImg.MeasureString(classLanguage._FILE_SIZE, titleFont, 1000, stdfmt);
+							lowerGraImg.DrawString(classLanguage._FILE_SIZE, titleFont, titleText, 210 - (int) sizef.Width / 2, classLanguage._FILE_SIZE_POS[1]);
 							titleFont = new Font("Times New Roman", (float) classLanguage._FILE_CNT_FontSize);
 							// The counter shows a 1-based position, e.g. selected_rom 2 of romsize 9
 							// gives "[3/9]".
-							sizef = alphaBeganGraImg.MeasureString(classLanguage._FILE_CNT + "[" + Convert.ToString(selected_rom + 1) + "/" + classInfo.romsize.ToString() + "]", titleFont, 1000, stdfmt);
-							alphaBeganGraImg.DrawString(classLanguage._FILE_CNT + "[" + Convert.ToString(selected_rom + 1) + "/" + classInfo.romsize.ToString() + "]", titleFont, titleText, 252 - (int) sizef.Width, classLanguage._FILE_CNT_POS[1]);
+							sizef = lowerGraImg.MeasureString(classLanguage._FILE_CNT + "[" + Convert.ToString(selected_rom + 1) + "/" + classInfo.romsize.ToString() + "]", titleFont, 1000, stdfmt);
+							lowerGraImg.DrawString(classLanguage._FILE_CNT + "[" + Convert.ToString(selected_rom + 1) + "/" + classInfo.romsize.ToString() + "]", titleFont, titleText, 252 - (int) sizef.Width, classLanguage._FILE_CNT_POS[1]);
 
 							try {
-								alphaBeganGraImg.DrawImage(arrowUp, new Rectangle(Img.Width - arrowUp.Width, 40, arrowUp.Width, arrowUp.Height));
+								lowerGraImg.DrawImage(arrowUp, new Rectangle(Img.Width - arrowUp.Width, 40, arrowUp.Width, arrowUp.Height));
 							} catch {
 							}
 							try {
@@ -462,7 +462,7 @@ namespace TTmenu_OS_Skin_Editor {
 								// overlap. For example, with a 16 px status bar and 12 px arrows,
 								// (192-16-12-40-12)/2 = 56 tiles.
 								for (int i = 0; i < (Img.Height - statusBar.Height - arrowDown.Height - 40 - arrowUp.Height) / 2; i++) {
-									alphaBeganGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 40 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
+									lowerGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 40 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
 								}
 							} catch {
 							}
@@ -470,15 +470,15 @@ namespace TTmenu_OS_Skin_Editor {
 								// The thumb steps by the track height divided by romsize. For example,
 								// (192-16-12-30-12)/4 = 30 px per ROM. When romsize is 0 the division
 								// throws, the catch skips the thumb, and the drawing continues.
-								alphaBeganGraImg.DrawImage(scrollBarOff, new Rectangle(Img.Width - arrowUp.Width, 40 + arrowUp.Height + selected_rom * ((Img.Height - statusBar.Height - arrowDown.Height - 30 - arrowUp.Height) / classInfo.romsize), scrollBarOff.Width, scrollBarOff.Height));
+								lowerGraImg.DrawImage(scrollBarOff, new Rectangle(Img.Width - arrowUp.Width, 40 + arrowUp.Height + selected_rom * ((Img.Height - statusBar.Height - arrowDown.Height - 30 - arrowUp.Height) / classInfo.romsize), scrollBarOff.Width, scrollBarOff.Height));
 							} catch {
 							}
 							try {
-								alphaBeganGraImg.DrawImage(arrowDown, new Rectangle(Img.Width - arrowDown.Width, Img.Height - statusBar.Height - arrowDown.Height, arrowDown.Width, arrowDown.Height));
+								lowerGraImg.DrawImage(arrowDown, new Rectangle(Img.Width - arrowDown.Width, Img.Height - statusBar.Height - arrowDown.Height, arrowDown.Width, arrowDown.Height));
 							} catch {
 							}
 							try {
-								alphaBeganGraImg.DrawImage(statusBar, new Rectangle(0, Img.Height - statusBar.Height, statusBar.Width, statusBar.Height));
+								lowerGraImg.DrawImage(statusBar, new Rectangle(0, Img.Height - statusBar.Height, statusBar.Width, statusBar.Height));
 							} catch {
 							}
 							break;
@@ -487,39 +487,39 @@ namespace TTmenu_OS_Skin_Editor {
 							// every frame.
 							selected_comboBox = 0;
 							try {
-								alphaBeganGraImg.DrawImage(tableBtnOff, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
+								lowerGraImg.DrawImage(tableBtnOff, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
 								titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-								sizef = alphaBeganGraImg.MeasureString(classLanguage._SYS_OPTION, titleFont, 1000, stdfmt);
-								alphaBeganGraImg.DrawString(classLanguage._SYS_OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._SYS_OPTION_POS[1]);
+								sizef = lowerGraImg.MeasureString(classLanguage._SYS_OPTION, titleFont, 1000, stdfmt);
+								lowerGraImg.DrawString(classLanguage._SYS_OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._SYS_OPTION_POS[1]);
 							} catch {
 							}
 
 							titleFont = new Font("Times New Roman", (float) classLanguage._SOFTRSTDEF_FontSize);
 							rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-							sizef = alphaBeganGraImg.MeasureString(classLanguage._SOFTRSTDEF, titleFont, 1000, stdfmt);
-							alphaBeganGraImg.DrawString(classLanguage._SOFTRSTDEF, titleFont, titleText, 55 - (int) sizef.Width / 2, classLanguage._SOFTRSTDEF_POS[1]);
+							sizef = lowerGraImg.MeasureString(classLanguage._SOFTRSTDEF, titleFont, 1000, stdfmt);
+							lowerGraImg.DrawString(classLanguage._SOFTRSTDEF, titleFont, titleText, 55 - (int) sizef.Width / 2, classLanguage._SOFTRSTDEF_POS[1]);
 
 							try {
 								// The combo box is right-aligned to x 108, which is where the 95 px
 								// highlight bar begins.
-								alphaBeganGraImg.DrawImage(comboBox, new Rectangle(108 - comboBox.Width, 40, comboBox.Width, comboBox.Height));
+								lowerGraImg.DrawImage(comboBox, new Rectangle(108 - comboBox.Width, 40, comboBox.Width, comboBox.Height));
 							} catch {
 							}
 							rgb = classInfo.colorConvert(classInfo.SEL_RECT_RGB);
 							alpha = classInfo.colorConvert_Alpha(classInfo.TITLE_BAR_ALPHA);
 							titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
-							alphaBeganGraImg.FillRectangle(titleText, 108, 40, 95, 19);
+							lowerGraImg.FillRectangle(titleText, 108, 40, 95, 19);
 							rgb = classInfo.colorConvert(classInfo.TEXT_SEL_RGB);
 							titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 							if (setting_ResetDefault == 1) {
 								titleFont = new Font("Times New Roman", (float) classLanguage._OFF_FontSize);
-								alphaBeganGraImg.DrawString(classLanguage._OFF, titleFont, titleText, classLanguage._OFF_SYS_OPT_POS[0], classLanguage._OFF_SYS_OPT_POS[1]);
+								lowerGraImg.DrawString(classLanguage._OFF, titleFont, titleText, classLanguage._OFF_SYS_OPT_POS[0], classLanguage._OFF_SYS_OPT_POS[1]);
 							} else {
 								titleFont = new Font("Times New Roman", (float) classLanguage._ON_FontSize);
-								alphaBeganGraImg.DrawString(classLanguage._ON, titleFont, titleText, classLanguage._ON_SYS_OPT_POS[0], classLanguage._ON_SYS_OPT_POS[1]);
+								lowerGraImg.DrawString(classLanguage._ON, titleFont, titleText, classLanguage._ON_SYS_OPT_POS[0], classLanguage._ON_SYS_OPT_POS[1]);
 							}
 							for (int i = 0; i < 4; i++) {
 								titleText = new SolidBrush(Color.Black);
@@ -531,70 +531,70 @@ namespace TTmenu_OS_Skin_Editor {
 											continue;
 										}
 										try {
-											alphaBeganGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
+											lowerGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
 											titleFont = new Font("Times New Roman", (float) classLanguage._PASSME_MODE_FontSize);
 											rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 											titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-											sizef = alphaBeganGraImg.MeasureString(classLanguage._PASSME_MODE, titleFont, 1000, stdfmt);
-											alphaBeganGraImg.DrawString(classLanguage._PASSME_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._PASSME_MODE_POS[1]);
+											sizef = lowerGraImg.MeasureString(classLanguage._PASSME_MODE, titleFont, 1000, stdfmt);
+											lowerGraImg.DrawString(classLanguage._PASSME_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._PASSME_MODE_POS[1]);
 										} catch {
 										}
 										break;
 									case 1:
 										try {
-											alphaBeganGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
+											lowerGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
 											titleFont = new Font("Times New Roman", (float) classLanguage._GBA_MODE_FontSize);
 											rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 											titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-											sizef = alphaBeganGraImg.MeasureString(classLanguage._GBA_MODE, titleFont, 1000, stdfmt);
-											alphaBeganGraImg.DrawString(classLanguage._GBA_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._GBA_MODE_POS[1]);
+											sizef = lowerGraImg.MeasureString(classLanguage._GBA_MODE, titleFont, 1000, stdfmt);
+											lowerGraImg.DrawString(classLanguage._GBA_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._GBA_MODE_POS[1]);
 										} catch {
 										}
 										break;
 									case 2:
 										try {
-											alphaBeganGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
+											lowerGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
 											titleFont = new Font("Times New Roman", (float) classLanguage._TURN_OFF_FontSize);
 											rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 											titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-											sizef = alphaBeganGraImg.MeasureString(classLanguage._TURN_OFF, titleFont, 1000, stdfmt);
-											alphaBeganGraImg.DrawString(classLanguage._TURN_OFF, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._TURN_OFF_POS[1]);
+											sizef = lowerGraImg.MeasureString(classLanguage._TURN_OFF, titleFont, 1000, stdfmt);
+											lowerGraImg.DrawString(classLanguage._TURN_OFF, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._TURN_OFF_POS[1]);
 										} catch {
 										}
 										break;
 									case 3:
 										try {
-											alphaBeganGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
+											lowerGraImg.DrawImage(btnOn, new Rectangle(108, 65 + 25 * i, btnOn.Width, btnOn.Height));
 											titleFont = new Font("Times New Roman", (float) classLanguage._LIGHT_MODE_FontSize);
 											rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 											titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-											sizef = alphaBeganGraImg.MeasureString(classLanguage._LIGHT_MODE, titleFont, 1000, stdfmt);
-											alphaBeganGraImg.DrawString(classLanguage._LIGHT_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._LIGHT_MODE_POS[1]);
+											sizef = lowerGraImg.MeasureString(classLanguage._LIGHT_MODE, titleFont, 1000, stdfmt);
+											lowerGraImg.DrawString(classLanguage._LIGHT_MODE, titleFont, titleText, 108 + btnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._LIGHT_MODE_POS[1]);
 										} catch {
 										}
 										break;
 								}
 							}
 							try {
-								alphaBeganGraImg.DrawImage(backBtn, new Rectangle(Img.Width - backBtn.Width, Img.Height - backBtn.Height, backBtn.Width, backBtn.Height));
+								lowerGraImg.DrawImage(backBtn, new Rectangle(Img.Width - backBtn.Width, Img.Height - backBtn.Height, backBtn.Width, backBtn.Height));
 							} catch {
 							}
 							break;
 						case 2:
 							try {
-								alphaBeganGraImg.DrawImage(tableBtnOff, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
-								alphaBeganGraImg.DrawImage(tableBtnOn, new Rectangle(tableBtnOn.Width, 0, tableBtnOn.Width, tableBtnOn.Height));
+								lowerGraImg.DrawImage(tableBtnOff, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
+								lowerGraImg.DrawImage(tableBtnOn, new Rectangle(tableBtnOn.Width, 0, tableBtnOn.Width, tableBtnOn.Height));
 								titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-								sizef = alphaBeganGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
-								alphaBeganGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
+								sizef = lowerGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
+								lowerGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
 
 								titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-								sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
-								alphaBeganGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
+								sizef = lowerGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
+								lowerGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
 							} catch {
 							}
 							for (int i = 0; i < 3; i++) {
@@ -603,7 +603,7 @@ namespace TTmenu_OS_Skin_Editor {
 								// the list hangs over it.
 								if (show_comboBox != 1 || selected_comboBox != i - 1) {
 									try {
-										alphaBeganGraImg.DrawImage(comboBox, new Rectangle(86 - comboBox.Width, 41 + 31 * i, comboBox.Width, comboBox.Height));
+										lowerGraImg.DrawImage(comboBox, new Rectangle(86 - comboBox.Width, 41 + 31 * i, comboBox.Width, comboBox.Height));
 									} catch {
 									}
 								}
@@ -611,7 +611,7 @@ namespace TTmenu_OS_Skin_Editor {
 									rgb = classInfo.colorConvert(classInfo.SEL_RECT_RGB);
 									alpha = classInfo.colorConvert_Alpha(classInfo.TITLE_BAR_ALPHA);
 									titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
-									alphaBeganGraImg.FillRectangle(titleText, 85, 40 + 31 * i, 95, 19);
+									lowerGraImg.FillRectangle(titleText, 85, 40 + 31 * i, 95, 19);
 								}
 								titleText = new SolidBrush(Color.Black);
 								switch (i) {
@@ -619,8 +619,8 @@ namespace TTmenu_OS_Skin_Editor {
 										titleFont = new Font("Times New Roman", (float) classLanguage._DMA_READ_FontSize);
 										rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-										sizef = alphaBeganGraImg.MeasureString(classLanguage._DMA_READ, titleFont, 1000, stdfmt);
-										alphaBeganGraImg.DrawString(classLanguage._DMA_READ, titleFont, titleText, 70 - (int) sizef.Width, classLanguage._DMA_READ_POS[1]);
+										sizef = lowerGraImg.MeasureString(classLanguage._DMA_READ, titleFont, 1000, stdfmt);
+										lowerGraImg.DrawString(classLanguage._DMA_READ, titleFont, titleText, 70 - (int) sizef.Width, classLanguage._DMA_READ_POS[1]);
 										if (show_comboBox == 1 && selected_comboBox == i - 1) {
 											break;
 										}
@@ -633,17 +633,17 @@ namespace TTmenu_OS_Skin_Editor {
 										// A value of 1 in rominfo_tmp shows OFF, and anything else
 										// shows ON. The same mapping applies to all three options.
 										if (classInfo.rominfo_tmp[0] == 1) {
-											alphaBeganGraImg.DrawString(classLanguage._OFF, titleFont, titleText, classLanguage._OFF_ROM_OPT_POS[0], classLanguage._OFF_ROM_OPT_POS[1] + 31 * i);
+											lowerGraImg.DrawString(classLanguage._OFF, titleFont, titleText, classLanguage._OFF_ROM_OPT_POS[0], classLanguage._OFF_ROM_OPT_POS[1] + 31 * i);
 										} else {
-											alphaBeganGraImg.DrawString(classLanguage._ON, titleFont, titleText, classLanguage._ON_ROM_OPT_POS[0], classLanguage._ON_ROM_OPT_POS[1] + 31 * i);
+											lowerGraImg.DrawString(classLanguage._ON, titleFont, titleText, classLanguage._ON_ROM_OPT_POS[0], classLanguage._ON_ROM_OPT_POS[1] + 31 * i);
 										}
 										break;
 									case 1:
 										titleFont = new Font("Times New Roman", (float) classLanguage._SOFTRESET_FontSize);
 										rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-										sizef = alphaBeganGraImg.MeasureString(classLanguage._SOFTRESET, titleFont, 1000, stdfmt);
-										alphaBeganGraImg.DrawString(classLanguage._SOFTRESET, titleFont, titleText, 71 - (int) sizef.Width, classLanguage._SOFTRESET_POS[1]);
+										sizef = lowerGraImg.MeasureString(classLanguage._SOFTRESET, titleFont, 1000, stdfmt);
+										lowerGraImg.DrawString(classLanguage._SOFTRESET, titleFont, titleText, 71 - (int) sizef.Width, classLanguage._SOFTRESET_POS[1]);
 										if (show_comboBox == 1 && selected_comboBox == i - 1) {
 											break;
 										}
@@ -654,17 +654,17 @@ namespace TTmenu_OS_Skin_Editor {
 										}
 										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 										if (classInfo.rominfo_tmp[1] == 1) {
-											alphaBeganGraImg.DrawString(classLanguage._OFF, titleFont, titleText, classLanguage._OFF_ROM_OPT_POS[0], classLanguage._OFF_ROM_OPT_POS[1] + 31 * i);
+											lowerGraImg.DrawString(classLanguage._OFF, titleFont, titleText, classLanguage._OFF_ROM_OPT_POS[0], classLanguage._OFF_ROM_OPT_POS[1] + 31 * i);
 										} else {
-											alphaBeganGraImg.DrawString(classLanguage._ON, titleFont, titleText, classLanguage._ON_ROM_OPT_POS[0], classLanguage._ON_ROM_OPT_POS[1] + 31 * i);
+											lowerGraImg.DrawString(classLanguage._ON, titleFont, titleText, classLanguage._ON_ROM_OPT_POS[0], classLanguage._ON_ROM_OPT_POS[1] + 31 * i);
 										}
 										break;
 									case 2:
 										titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_OPT_FontSize);
 										rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-										sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
-										alphaBeganGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, 70 - (int) sizef.Width, classLanguage._CHEAT_OPT_POS[1]);
+										sizef = lowerGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
+										lowerGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, 70 - (int) sizef.Width, classLanguage._CHEAT_OPT_POS[1]);
 										if (show_comboBox != 1 || selected_comboBox != i - 1) {
 											if (selected_comboBox == i) {
 												rgb = classInfo.colorConvert(classInfo.TEXT_SEL_RGB);
@@ -673,107 +673,107 @@ namespace TTmenu_OS_Skin_Editor {
 											}
 											titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 											if (classInfo.rominfo_tmp[2] == 1) {
-												alphaBeganGraImg.DrawString(classLanguage._OFF, titleFont, titleText, classLanguage._OFF_ROM_OPT_POS[0], classLanguage._OFF_ROM_OPT_POS[1] + 31 * i);
+												lowerGraImg.DrawString(classLanguage._OFF, titleFont, titleText, classLanguage._OFF_ROM_OPT_POS[0], classLanguage._OFF_ROM_OPT_POS[1] + 31 * i);
 											} else {
-												alphaBeganGraImg.DrawString(classLanguage._ON, titleFont, titleText, classLanguage._ON_ROM_OPT_POS[0], classLanguage._ON_ROM_OPT_POS[1] + 31 * i);
+												lowerGraImg.DrawString(classLanguage._ON, titleFont, titleText, classLanguage._ON_ROM_OPT_POS[0], classLanguage._ON_ROM_OPT_POS[1] + 31 * i);
 											}
 										}
 										break;
 								}
 							}
 							try {
-								alphaBeganGraImg.DrawImage(saveBtn, new Rectangle(0, Img.Height - saveBtn.Height, saveBtn.Width, saveBtn.Height));
+								lowerGraImg.DrawImage(saveBtn, new Rectangle(0, Img.Height - saveBtn.Height, saveBtn.Width, saveBtn.Height));
 							} catch {
 							}
 							try {
-								alphaBeganGraImg.DrawImage(cancelBtn, new Rectangle(Img.Width - cancelBtn.Width, Img.Height - cancelBtn.Height, cancelBtn.Width, cancelBtn.Height));
+								lowerGraImg.DrawImage(cancelBtn, new Rectangle(Img.Width - cancelBtn.Width, Img.Height - cancelBtn.Height, cancelBtn.Width, cancelBtn.Height));
 							} catch {
 							}
 							break;
 						case 3:
 							try {
-								alphaBeganGraImg.DrawImage(tableBtnOn, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
+								lowerGraImg.DrawImage(tableBtnOn, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
 								titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-								sizef = alphaBeganGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
-								alphaBeganGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
+								sizef = lowerGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
+								lowerGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
 							} catch {
 							}
 							try {
-								alphaBeganGraImg.DrawImage(tableBtnOff, new Rectangle(tableBtnOn.Width, 0, tableBtnOn.Width, tableBtnOn.Height));
+								lowerGraImg.DrawImage(tableBtnOff, new Rectangle(tableBtnOn.Width, 0, tableBtnOn.Width, tableBtnOn.Height));
 								titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-								sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
-								alphaBeganGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
+								sizef = lowerGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
+								lowerGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
 							} catch {
 							}
 							// The folder line and scroll bar appear only when the game is flagged as
 							// having cheats. Otherwise only the tabs and buttons are drawn.
 							if (classInfo.rominfo[selected_rom, 3] == 1) { //cheat_available
 								try {
-									alphaBeganGraImg.DrawImage(folder, new Rectangle(10, 31, folder.Width, folder.Height));
+									lowerGraImg.DrawImage(folder, new Rectangle(10, 31, folder.Width, folder.Height));
 								} catch {
 								}
 								titleText = new SolidBrush(Color.Red);
-								alphaBeganGraImg.DrawRectangle(new Pen(titleText), new Rectangle(27, 29, 210, 16));
+								lowerGraImg.DrawRectangle(new Pen(titleText), new Rectangle(27, 29, 210, 16));
 								titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-								alphaBeganGraImg.DrawString(classInfo.romname[selected_rom], titleFont, titleText, 30, 30);
+								lowerGraImg.DrawString(classInfo.romname[selected_rom], titleFont, titleText, 30, 30);
 								try {
-									alphaBeganGraImg.DrawImage(arrowUp, new Rectangle(Img.Width - arrowUp.Width, 30, arrowUp.Width, arrowUp.Height));
+									lowerGraImg.DrawImage(arrowUp, new Rectangle(Img.Width - arrowUp.Width, 30, arrowUp.Width, arrowUp.Height));
 								} catch {
 								}
 								rgb = classInfo.colorConvert(classInfo.SCROLL_BAR_RGB);
 								alpha = classInfo.colorConvert_Alpha(classInfo.SCROLL_BAR_ALPHA);
 								titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
 								try {
-									alphaBeganGraImg.FillRectangle(titleText, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, arrowUp.Width, Img.Height - statusBar.Height - arrowDown.Height));
+									lowerGraImg.FillRectangle(titleText, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, arrowUp.Width, Img.Height - statusBar.Height - arrowDown.Height));
 									for (int i = 0; i < (Img.Height - statusBar.Height - arrowDown.Height - 30 - arrowUp.Height) / 2; i++) {
 										try {
-											alphaBeganGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
+											lowerGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
 										} catch {
 										}
 									}
 								} catch {
 								}
 								try {
-									alphaBeganGraImg.DrawImage(scrollBarOff, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, scrollBarOff.Width, scrollBarOff.Height));
+									lowerGraImg.DrawImage(scrollBarOff, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, scrollBarOff.Width, scrollBarOff.Height));
 								} catch {
 								}
 								try {
-									alphaBeganGraImg.DrawImage(arrowDown, new Rectangle(Img.Width - arrowDown.Width, Img.Height - statusBar.Height - arrowDown.Height, arrowDown.Width, arrowDown.Height));
+									lowerGraImg.DrawImage(arrowDown, new Rectangle(Img.Width - arrowDown.Width, Img.Height - statusBar.Height - arrowDown.Height, arrowDown.Width, arrowDown.Height));
 								} catch {
 								}
 							}
 							try {
-								alphaBeganGraImg.DrawImage(saveBtn, new Rectangle(0, Img.Height - saveBtn.Height, saveBtn.Width, saveBtn.Height));
+								lowerGraImg.DrawImage(saveBtn, new Rectangle(0, Img.Height - saveBtn.Height, saveBtn.Width, saveBtn.Height));
 							} catch {
 							}
 							try {
-								alphaBeganGraImg.DrawImage(cancelBtn, new Rectangle(Img.Width - cancelBtn.Width, Img.Height - cancelBtn.Height, cancelBtn.Width, cancelBtn.Height));
+								lowerGraImg.DrawImage(cancelBtn, new Rectangle(Img.Width - cancelBtn.Width, Img.Height - cancelBtn.Height, cancelBtn.Width, cancelBtn.Height));
 							} catch {
 							}
 							break;
 						case 4:
 							try {
-								alphaBeganGraImg.DrawImage(tableBtnOn, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
+								lowerGraImg.DrawImage(tableBtnOn, new Rectangle(0, 0, tableBtnOn.Width, tableBtnOn.Height));
 								titleFont = new Font("Times New Roman", (float) classLanguage._SYS_OPTION_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-								sizef = alphaBeganGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
-								alphaBeganGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
+								sizef = lowerGraImg.MeasureString(classLanguage._OPTION, titleFont, 1000, stdfmt);
+								lowerGraImg.DrawString(classLanguage._OPTION, titleFont, titleText, tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._OPTION_POS[1]);
 							} catch {
 							}
 							try {
-								alphaBeganGraImg.DrawImage(tableBtnOff, new Rectangle(tableBtnOn.Width, 0, tableBtnOn.Width, tableBtnOn.Height));
+								lowerGraImg.DrawImage(tableBtnOff, new Rectangle(tableBtnOn.Width, 0, tableBtnOn.Width, tableBtnOn.Height));
 								titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
 								rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 								titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-								sizef = alphaBeganGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
-								alphaBeganGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
+								sizef = lowerGraImg.MeasureString(classLanguage._CHEAT, titleFont, 1000, stdfmt);
+								lowerGraImg.DrawString(classLanguage._CHEAT, titleFont, titleText, tableBtnOn.Width + 1 + tableBtnOn.Width / 2 - (int) sizef.Width / 2, classLanguage._CHEAT_POS[1]);
 							} catch {
 							}
 
@@ -784,34 +784,34 @@ namespace TTmenu_OS_Skin_Editor {
 								for (int i = 0; i < classInfo.cheat_max; i++) {
 									try {
 										if (classInfo.cheat_enable[selected_rom, i] == 1) {
-											alphaBeganGraImg.DrawImage(chtOn, new Rectangle(10, 32 + 17 * i, chtOn.Width, chtOn.Height));
+											lowerGraImg.DrawImage(chtOn, new Rectangle(10, 32 + 17 * i, chtOn.Width, chtOn.Height));
 										} else {
-											alphaBeganGraImg.DrawImage(chtOff, new Rectangle(10, 32 + 17 * i, chtOff.Width, chtOff.Height));
+											lowerGraImg.DrawImage(chtOff, new Rectangle(10, 32 + 17 * i, chtOff.Width, chtOff.Height));
 										}
 									} catch {
 									}
 									if (seleted_cheat == i) {
 										titleText = new SolidBrush(Color.Red);
-										alphaBeganGraImg.DrawRectangle(new Pen(titleText), new Rectangle(27, 29 + 17 * i, 210, 16));
+										lowerGraImg.DrawRectangle(new Pen(titleText), new Rectangle(27, 29 + 17 * i, 210, 16));
 									}
 									titleFont = new Font("Times New Roman", (float) classLanguage._CHEAT_FontSize);
 									rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
-									alphaBeganGraImg.DrawString("cheat" + Convert.ToString(i + 1), titleFont, titleText, 30, 28 + 17 * i + 2);
+									lowerGraImg.DrawString("cheat" + Convert.ToString(i + 1), titleFont, titleText, 30, 28 + 17 * i + 2);
 								}
 
 								try {
-									alphaBeganGraImg.DrawImage(arrowUp, new Rectangle(Img.Width - arrowUp.Width, 30, arrowUp.Width, arrowUp.Height));
+									lowerGraImg.DrawImage(arrowUp, new Rectangle(Img.Width - arrowUp.Width, 30, arrowUp.Width, arrowUp.Height));
 								} catch {
 								}
 								rgb = classInfo.colorConvert(classInfo.SCROLL_BAR_RGB);
 								alpha = classInfo.colorConvert_Alpha(classInfo.SCROLL_BAR_ALPHA);
 								titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
 								try {
-									alphaBeganGraImg.FillRectangle(titleText, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, arrowUp.Width, Img.Height - statusBar.Height - arrowDown.Height));
+									lowerGraImg.FillRectangle(titleText, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height, arrowUp.Width, Img.Height - statusBar.Height - arrowDown.Height));
 									for (int i = 0; i < (Img.Height - statusBar.Height - arrowDown.Height - 30 - arrowUp.Height) / 2; i++) {
 										try {
-											alphaBeganGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
+											lowerGraImg.DrawImage(scrollBarBg, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + i * 2, scrollBarBg.Width, scrollBarBg.Height * 8));
 										} catch {
 										}
 									}
@@ -820,20 +820,20 @@ namespace TTmenu_OS_Skin_Editor {
 								try {
 									// The thumb steps by a third of the track, whatever cheat_max is.
 									// For example, (192-16-12-1-12)/3 = 50 px per cheat row.
-									alphaBeganGraImg.DrawImage(scrollBarOff, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + seleted_cheat * ((Img.Height - statusBar.Height - arrowDown.Height - 1 - arrowUp.Height) / 3), scrollBarOff.Width, scrollBarOff.Height));
+									lowerGraImg.DrawImage(scrollBarOff, new Rectangle(Img.Width - arrowUp.Width, 30 + arrowUp.Height + seleted_cheat * ((Img.Height - statusBar.Height - arrowDown.Height - 1 - arrowUp.Height) / 3), scrollBarOff.Width, scrollBarOff.Height));
 								} catch {
 								}
 								try {
-									alphaBeganGraImg.DrawImage(arrowDown, new Rectangle(Img.Width - arrowDown.Width, Img.Height - statusBar.Height - arrowDown.Height, arrowDown.Width, arrowDown.Height));
+									lowerGraImg.DrawImage(arrowDown, new Rectangle(Img.Width - arrowDown.Width, Img.Height - statusBar.Height - arrowDown.Height, arrowDown.Width, arrowDown.Height));
 								} catch {
 								}
 							}
 							try {
-								alphaBeganGraImg.DrawImage(saveBtn, new Rectangle(0, Img.Height - saveBtn.Height, saveBtn.Width, saveBtn.Height));
+								lowerGraImg.DrawImage(saveBtn, new Rectangle(0, Img.Height - saveBtn.Height, saveBtn.Width, saveBtn.Height));
 							} catch {
 							}
 							try {
-								alphaBeganGraImg.DrawImage(backBtn, new Rectangle(Img.Width - backBtn.Width, Img.Height - backBtn.Height, backBtn.Width, backBtn.Height));
+								lowerGraImg.DrawImage(backBtn, new Rectangle(Img.Width - backBtn.Width, Img.Height - backBtn.Height, backBtn.Width, backBtn.Height));
 							} catch {
 							}
 							break;
@@ -847,7 +847,7 @@ namespace TTmenu_OS_Skin_Editor {
 							case 1:
 								// The two-entry list is 16 px per row just below the mode 1 option. ON
 								// is on the top row and OFF below it.
-								alphaBeganGraImg.DrawRectangle(new Pen(titleText), new Rectangle(92, 59, 127, 34));
+								lowerGraImg.DrawRectangle(new Pen(titleText), new Rectangle(92, 59, 127, 34));
 								for (int i = 0; i < 2; i++) {
 									if (selected_show_comboBox == i) {
 										rgb = classInfo.colorConvert(classInfo.SEL_RECT_RGB);
@@ -855,17 +855,17 @@ namespace TTmenu_OS_Skin_Editor {
 										// while mode 2 takes it from TITLE_BAR_ALPHA.
 										alpha = classInfo.colorConvert_Alpha(classInfo.SEL_RECT_ALPHA);
 										titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
-										alphaBeganGraImg.FillRectangle(titleText, 93, 60 + 16 * i, 125, 16);
+										lowerGraImg.FillRectangle(titleText, 93, 60 + 16 * i, 125, 16);
 										rgb = classInfo.colorConvert(classInfo.TEXT_SEL_RGB);
 									} else {
 										rgb = classInfo.colorConvert(classInfo.TEXT_RGB);
 									}
 									titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 									if (i == 0) {
-										alphaBeganGraImg.DrawString(classLanguage._ON, titleFont, titleText, 93, 60);
+										lowerGraImg.DrawString(classLanguage._ON, titleFont, titleText, 93, 60);
 									}
 									if (i == 1) {
-										alphaBeganGraImg.DrawString(classLanguage._OFF, titleFont, titleText, 93, 76);
+										lowerGraImg.DrawString(classLanguage._OFF, titleFont, titleText, 93, 76);
 									}
 								}
 								break;
@@ -873,13 +873,13 @@ namespace TTmenu_OS_Skin_Editor {
 								// Each mode 2 list opens at its option's row, at y 59, 90 and 121, 31
 								// px apart. A selected_comboBox outside 0 to 2 shows no list.
 								if (selected_comboBox == 0) {
-									alphaBeganGraImg.DrawRectangle(new Pen(titleText), new Rectangle(69, 59, 127, 34));
+									lowerGraImg.DrawRectangle(new Pen(titleText), new Rectangle(69, 59, 127, 34));
 									for (int i = 0; i < 2; i++) {
 										if (selected_show_comboBox == i) {
 											rgb = classInfo.colorConvert(classInfo.SEL_RECT_RGB);
 											alpha = classInfo.colorConvert_Alpha(classInfo.TITLE_BAR_ALPHA);
 											titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
-											alphaBeganGraImg.FillRectangle(titleText, 69, 59 + 16 * i, 125, 16);
+											lowerGraImg.FillRectangle(titleText, 69, 59 + 16 * i, 125, 16);
 										}
 										if (selected_show_comboBox == i) {
 											rgb = classInfo.colorConvert(classInfo.TEXT_SEL_RGB);
@@ -888,20 +888,20 @@ namespace TTmenu_OS_Skin_Editor {
 										}
 										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 										if (i == 0) {
-											alphaBeganGraImg.DrawString(classLanguage._ON, titleFont, titleText, 69, 60);
+											lowerGraImg.DrawString(classLanguage._ON, titleFont, titleText, 69, 60);
 										}
 										if (i == 1) {
-											alphaBeganGraImg.DrawString(classLanguage._OFF, titleFont, titleText, 69, 76);
+											lowerGraImg.DrawString(classLanguage._OFF, titleFont, titleText, 69, 76);
 										}
 									}
 								} else if (selected_comboBox == 1) {
-									alphaBeganGraImg.DrawRectangle(new Pen(titleText), new Rectangle(69, 90, 127, 34));
+									lowerGraImg.DrawRectangle(new Pen(titleText), new Rectangle(69, 90, 127, 34));
 									for (int i = 0; i < 2; i++) {
 										if (selected_show_comboBox == i) {
 											rgb = classInfo.colorConvert(classInfo.SEL_RECT_RGB);
 											alpha = classInfo.colorConvert_Alpha(classInfo.TITLE_BAR_ALPHA);
 											titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
-											alphaBeganGraImg.FillRectangle(titleText, 69, 90 + 16 * i, 125, 16);
+											lowerGraImg.FillRectangle(titleText, 69, 90 + 16 * i, 125, 16);
 										}
 										if (selected_show_comboBox == i) {
 											rgb = classInfo.colorConvert(classInfo.TEXT_SEL_RGB);
@@ -910,20 +910,20 @@ namespace TTmenu_OS_Skin_Editor {
 										}
 										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 										if (i == 0) {
-											alphaBeganGraImg.DrawString(classLanguage._ON, titleFont, titleText, 69, 90);
+											lowerGraImg.DrawString(classLanguage._ON, titleFont, titleText, 69, 90);
 										}
 										if (i == 1) {
-											alphaBeganGraImg.DrawString(classLanguage._OFF, titleFont, titleText, 69, 106);
+											lowerGraImg.DrawString(classLanguage._OFF, titleFont, titleText, 69, 106);
 										}
 									}
 								} else if (selected_comboBox == 2) {
-									alphaBeganGraImg.DrawRectangle(new Pen(titleText), new Rectangle(69, 121, 127, 34));
+									lowerGraImg.DrawRectangle(new Pen(titleText), new Rectangle(69, 121, 127, 34));
 									for (int i = 0; i < 2; i++) {
 										if (selected_show_comboBox == i) {
 											rgb = classInfo.colorConvert(classInfo.SEL_RECT_RGB);
 											alpha = classInfo.colorConvert_Alpha(classInfo.TITLE_BAR_ALPHA);
 											titleText = new SolidBrush(Color.FromArgb(alpha, rgb[0], rgb[1], rgb[2]));
-											alphaBeganGraImg.FillRectangle(titleText, 69, 121 + 16 * i, 125, 16);
+											lowerGraImg.FillRectangle(titleText, 69, 121 + 16 * i, 125, 16);
 										}
 										if (selected_show_comboBox == i) {
 											rgb = classInfo.colorConvert(classInfo.TEXT_SEL_RGB);
@@ -932,10 +932,10 @@ namespace TTmenu_OS_Skin_Editor {
 										}
 										titleText = new SolidBrush(Color.FromArgb(rgb[0], rgb[1], rgb[2]));
 										if (i == 0) {
-											alphaBeganGraImg.DrawString(classLanguage._ON, titleFont, titleText, 69, 121);
+											lowerGraImg.DrawString(classLanguage._ON, titleFont, titleText, 69, 121);
 										}
 										if (i == 1) {
-											alphaBeganGraImg.DrawString(classLanguage._OFF, titleFont, titleText, 69, 137);
+											lowerGraImg.DrawString(classLanguage._OFF, titleFont, titleText, 69, 137);
 										}
 									}
 								}
@@ -950,7 +950,7 @@ namespace TTmenu_OS_Skin_Editor {
 				} while (Emulate != 0);
 			} finally {
 				// The Graphics objects are disposed before the bitmap they draw into.
-				alphaBeganGraImg.Dispose();
+				lowerGraImg.Dispose();
 				GraImg.Dispose();
 				Img.Dispose();
 
